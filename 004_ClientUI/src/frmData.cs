@@ -90,9 +90,9 @@ namespace ClientUI
             if (ofdD.ShowDialog() == DialogResult.OK)
             {
                 scenarioFile = ofdD.FileName;
-                // The path keeps its trailing backslash, because every input file name is appended
+                // The path keeps its trailing separator, because every input file name is appended
                 // straight onto inputPath.
-                int lastSlash = scenarioFile.LastIndexOf(@"\") + 1;
+                int lastSlash = scenarioFile.LastIndexOf(Path.DirectorySeparatorChar) + 1;
                 inputPath = scenarioFile.Substring(0, lastSlash);
             }
             ofdD.RestoreDirectory = true;
