@@ -77,5 +77,15 @@ namespace Tests
         {
             return Path.Combine(Folder, "Input", file);
         }
+
+        /// <summary>A new temporary folder holding a copy of the sample input.</summary>
+        public static string CopyOfSample()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sample-" + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Path.Combine(Folder, "Input")))
+                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            return dir;
+        }
     }
 }

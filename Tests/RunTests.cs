@@ -176,5 +176,32 @@ namespace Tests
                     }
             AssertOutputs("TwoWay-NoTrade-Logistic", ds);
         }
+
+        [Fact]
+        public void RunOfExactlyOneScenarioOpensItsLogWithNotepad()
+        {
+            string dir = AppDriver.CopyOfSample();
+            File.Copy(Path.Combine(AppDriver.Folder, "Data", "OneScenario.xls"), Path.Combine(dir, "Scenarios.xls"), true);
+            // A NotePad.exe first on PATH that keeps the file it is asked to show.
+            string notepad = Path.Combine(dir, "NotePad.exe");
+            File.WriteAllText(notepad, "#!/bin/sh\nprintf '%s' \"$1\" > \"$0.arg\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + notepad).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + path);
+            try
+            {
+                AppDriver app = new AppDriver(dir);
+                app.Open(Path.Combine(dir, "Scenarios.xls"));
+                app.Call("picRun_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 50 && !File.Exists(notepad + ".arg"); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(AppDriver.Folder + @"\Output\OneWay-Flat\OneWay-Flat.log", File.ReadAllText(notepad + ".arg"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -92,7 +92,7 @@ namespace ClientUI
                 scenarioFile = ofdD.FileName;
                 // The path keeps its trailing separator, because every input file name is appended
                 // straight onto inputPath.
-                int lastSlash = scenarioFile.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+                int lastSlash = scenarioFile.LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar }) + 1;
                 inputPath = scenarioFile.Substring(0, lastSlash);
             }
             ofdD.RestoreDirectory = true;
@@ -214,7 +214,7 @@ namespace ClientUI
         {
             string logFile = scenarioName + ".log";
             string logPath = outputPath + scenarioName + @"\";
-            Process.Start("NotePad.exe", logPath + logFile);
+            Process.Start("NotePad.exe", "\"" + logPath + logFile + "\"");
         }
 
         /// <summary>
