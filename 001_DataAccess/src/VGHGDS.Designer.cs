@@ -2070,12 +2070,6 @@ namespace DataAccess {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public VehicleTypeRow FindBytypeNo(string typeNo) {
-                return ((VehicleTypeRow)(this.Rows.Find(new object[] {
-                            typeNo})));
-            }
-
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             private void InitClass() {
                 this.columntypeNo = new global::System.Data.DataColumn("typeNo", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntypeNo);
