@@ -34,6 +34,19 @@ namespace Tests
         }
 
         [Fact]
+        public void LoggerWritesAnEventLogEntryUnderItsSource()
+        {
+            // Mono keeps the event log in files under this folder.
+            string dir = TempDir();
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + dir);
+            new Logger().WriteToEventLog(new StringBuilder("run failed"), "BackEnd");
+            string entry = File.ReadAllText(Directory.GetFiles(dir + "Application")[0]);
+            Assert.Contains("Source: BackEnd", entry);
+            Assert.Contains("run failed", entry);
+            IOManager.DeleteDirectory(dir);
+        }
+
+        [Fact]
         public void IOManagerJoinsPathsOverwritesCopiesAndDeletesTrees()
         {
             string dir = TempDir();
