@@ -75,7 +75,7 @@ namespace Tests
         {
             new AppDriver().Open(AppDriver.Sample("Scenarios.xls"));
 
-            Assert.Equal(new[] { null, "Alpha Motors", "Beta Autos" }, new DataAccess.Manufacturer().GetNames());
+            Assert.Equal(new[] { null, "Alpha Motors", "Beta Autos", "Gamma Cars" }, new DataAccess.Manufacturer().GetNames());
 
             new DataAccess.Refrigerant { type = "R744", GWP = 1 }.Add();
             DataAccess.Refrigerant r = new DataAccess.Refrigerant();

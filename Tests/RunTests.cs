@@ -177,6 +177,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ManufacturerThatAlreadyBeatsItsTargetTakesNoStep()
+        {
+            // Gamma Cars is below every target of the sample at baseline; it comes last in each cycle.
+            Assert.Equal("Done.", run.Status);
+            foreach (string name in new[] { "OneWay-Flat", "TwoWay-Trade-Linear", "TwoWay-NoTrade-Logistic" })
+            {
+                VGHGDS ds = SampleRun.Read(name);
+                Assert.Equal(name == "TwoWay-NoTrade-Logistic" ? 4 : 2, ds.StepResult.Select("[Manufacturer] = 'Gamma Cars' And [Step] = '0'").Length);
+                Assert.Empty(ds.StepResult.Select("[Manufacturer] = 'Gamma Cars' And [Step] <> '0'"));
+                string[] parts = File.ReadAllText(Path.Combine(SampleRun.Dir(name), name + ".log")).Split(new[] { "\tGamma Cars" }, StringSplitOptions.None);
+                Assert.Equal(name == "TwoWay-NoTrade-Logistic" ? 5 : 3, parts.Length);
+                foreach (string part in parts.Skip(1).Select(p => p.Split(new[] { "CYCLE" }, StringSplitOptions.None)[0]))
+                {
+                    Assert.Contains("Baseline Co2avg", part);
+                    // No step line ("\t1-\t...") and no over-compliance line ("\t1-OC\t...").
+                    Assert.DoesNotMatch(@"\n\t\d+-", part);
+                }
+            }
+        }
+
+        [Fact]
         public void RunOfExactlyOneScenarioOpensItsLogWithNotepad()
         {
             string dir = AppDriver.CopyOfSample();

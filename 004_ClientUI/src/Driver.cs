@@ -230,8 +230,8 @@ namespace ClientUI
             // Now test for overcompiance adjustment
             int tp = v.GetLastTechPack(v.TechPacks);
             // Over-compliance is only reversed when the last pack costs at least the threshold.
-            // Cheaper packs are left fully applied.
-            if (mf.isOverComply == true && v.TechPacks[tp].Cost >= econs.threshCost)
+            // Cheaper packs are left fully applied, and with no pack applied there is nothing to reverse.
+            if (mf.isOverComply == true && tp > 0 && v.TechPacks[tp].Cost >= econs.threshCost)
             {
                 // The pack's cost is taken out first and then added back at its adjusted capacity,
                 // so TotTechCost counts the adjusted pack once.
@@ -418,7 +418,7 @@ namespace ClientUI
 
             // Now test the last techpack for overcompliance adjustment
             tp = v.GetLastTechPack(v.TechPacks);
-            if (mf.isOverComply == true && v.TechPacks[tp].Cost >= econs.threshCost)
+            if (mf.isOverComply == true && tp > 0 && v.TechPacks[tp].Cost >= econs.threshCost)
             {
                 mf.TotTechCost -= v.TechPacks[tp].TotCost;
 
