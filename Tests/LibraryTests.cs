@@ -92,6 +92,11 @@ namespace Tests
             c.GetForManufacturerAndCycle("Alpha Motors", 1);
             c.GetForManufacturerAndCycle("Alpha Motors", 2);
             Assert.Equal(new[] { 2.5f, 4f }, new[] { c.carCo2, c.trkCo2 });
+
+            // Removing a step that has no result row leaves the results as they are.
+            int results = DataHandler.dsVGHG.StepResult.Rows.Count;
+            new DataAccess.StepResult().Remove("Alpha Motors", 1, "C", 9);
+            Assert.Equal(results, DataHandler.dsVGHG.StepResult.Rows.Count);
         }
     }
 }

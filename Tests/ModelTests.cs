@@ -98,6 +98,8 @@ namespace Tests
             double net = tarf(1, 500, 0.1f);
             Assert.Equal(1000, tarf(1, 1500, 0.1f) - net, 1);
             Assert.True(tarf(1, 500, 0.2f) < net, "more fuel saved lowers the net cost");
+            Assert.True(tp.ComputeTARF(1, 1, econ, 500, 0.1f, 300, 0.5f, 5, 1, vmt, 150000, 0, "G", "G", 0.2f, 320) < net,
+                "the electricity a pack uses adds to the net cost");
 
             float eqv = 300 * 0.1f + 5 * 1 * 0.5f;
             float drc = 0;

@@ -41,9 +41,8 @@ namespace DataAccess
             // formed; cycle and step are compared as text.
             string strExpr = "[Manufacturer] = '" + EscapeFilter(mfr) + "' And [Cycle] = '" + cycle + "' And [FleetType] = '" + EscapeFilter(fleetType) + "' And [Step] = '" + step + "'";
             VGHGDS.StepResultRow[] rows = (VGHGDS.StepResultRow[])DataHandler.dsVGHG.StepResult.Select(strExpr);
-            // rows[0] throws when no row matches, so the null check below never catches a missing
-            // row.
-            VGHGDS.StepResultRow row = rows[0];
+            // A missing row leaves row null, so nothing is removed.
+            VGHGDS.StepResultRow row = rows.Length > 0 ? rows[0] : null;
             if (row != null)
             {
                 DataHandler.dsVGHG.StepResult.RemoveStepResultRow(row);

@@ -25,7 +25,7 @@ namespace Model
                 DRy = DRy + base.xLLY[iDR] * econ.DRc[iDR];
             }
 
-            // Loaded after the xLLY loop, so xLLY comes from whatever type was loaded earlier.
+            // xLLY is one fixed table for every type, so only GWP depends on rfType.
             base.GetByType(rfType);
 	        GWP = base.GWP;
 

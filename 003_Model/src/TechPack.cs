@@ -57,7 +57,7 @@ namespace Model
                 fe.GetByType("EL");
 		        // Electric energy use replaces part of the fuel savings and is subtracted as an
 		        // electricity cost.
-		        egEC = (npCO2x * EDt - egCO2x * EDo)* EL_EC / fe.ED; 
+		        egEC = (egCO2x * EDo - npCO2x * EDt)* EL_EC / fe.ED; 
 		        EDe = fe.CAFEEqvx;
                 for(int day = 1; day <= econ.payback; day++)
                 {
