@@ -45,15 +45,15 @@ namespace ClientUI
                 scen.target.GetForScenarioAndCycle(scenarioID, cy);
 
                 // Output the target equation coefficients
-                string a = "------------------------------------------------------------------------------------------------------------" + Environment.NewLine + "  CYCLE " + cy;
-                string c = Environment.NewLine + "------------------------------------------------------------------------------------------------------------";
-                string b = "\tTarget Coeffs: (A=" + scen.target.carA.ToString(".0") + ", B=" + scen.target.carB.ToString(".0") + ", C=" + scen.target.carC.ToString(".0") + ", D=" + scen.target.carD.ToString(".0") + ")";
+                string header = "------------------------------------------------------------------------------------------------------------" + Environment.NewLine + "  CYCLE " + cy;
+                string footer = Environment.NewLine + "------------------------------------------------------------------------------------------------------------";
+                string coeffs = "\tTarget Coeffs: (A=" + scen.target.carA.ToString(".0") + ", B=" + scen.target.carB.ToString(".0") + ", C=" + scen.target.carC.ToString(".0") + ", D=" + scen.target.carD.ToString(".0") + ")";
                 if (scen.fleetType == 2)
                 {
-                    b += " , (A=" + scen.target.trkA.ToString(".0") + ", B=" + scen.target.trkB.ToString(".0") + ", C=" + scen.target.trkC.ToString(".0") + ", D=" + scen.target.trkD.ToString(".0") + ")";
+                    coeffs += " , (A=" + scen.target.trkA.ToString(".0") + ", B=" + scen.target.trkB.ToString(".0") + ", C=" + scen.target.trkC.ToString(".0") + ", D=" + scen.target.trkD.ToString(".0") + ")";
                 }
-                lg.WriteToTextFile(a + b + c);
-                lgTarf.WriteToTextFile(a + c);
+                lg.WriteToTextFile(header + coeffs + footer);
+                lgTarf.WriteToTextFile(header + footer);
 
                 // Need to loop through each mf in the scenario
                 for (int idx = 1; idx <= num_mf; idx++)
@@ -422,10 +422,10 @@ namespace ClientUI
             {
                 mf.TotTechCost -= v.TechPacks[tp].TotCost;
 
-                TechPack tp1 = new TechPack();
+                TechPack techPack = new TechPack();
                 // The adjusted capacity is computed between the previous pack's CO2 and the new
                 // CO2. The previous index must therefore be resolved before Co2t[tp] changes.
-                int tp2 = v.GetPrevTechPack(tp, v.TechPacks);
+                int tp_p = v.GetPrevTechPack(tp, v.TechPacks);
 
                 if (v.fleetType == "C")
                 {
@@ -445,7 +445,7 @@ namespace ClientUI
 
                 // Capacity is back-solved from the adjusted CO2, and sales and total cost follow
                 // from that capacity in this order.
-                v.TechPacks[tp].Cap = tp1.ComputeAdjustedCap(v.Co2t[tp2], v.Co2t[tp], v.TechPacks[tp].AIE, v.TEB[tp]);
+                v.TechPacks[tp].Cap = techPack.ComputeAdjustedCap(v.Co2t[tp_p], v.Co2t[tp], v.TechPacks[tp].AIE, v.TEB[tp]);
                 v.Sales[tp] = v.GetTechPackSales(v.cycleSales[cy], v.TechPacks[tp].Cap, v.CEB[tp]);
                 v.TechPacks[tp].TotCost = v.Sales[tp] * v.TechPacks[tp].Cost;
 

@@ -72,17 +72,17 @@ namespace DataAccess
             // Sorting is on the ID column; if it holds text, "10" comes before "2".
             VGHGDS.ScenarioRow[] rows = (VGHGDS.ScenarioRow[])ds.Scenario.Select("", order);
             // Result is one longer than the row count; index 0 stays 0 and IDs start at index 1.
-            int[] IndexNumber = new int[rows.Length + 1];
+            int[] ids = new int[rows.Length + 1];
             int i = 1;
             foreach (VGHGDS.ScenarioRow row in rows)
             {
                 if (row != null)
                 {
-                    IndexNumber[i] = int.Parse(row.ID);
+                    ids[i] = int.Parse(row.ID);
                     i++;
                 }
             }
-            return IndexNumber;
+            return ids;
         }
         public float GetCycleSalesByFleetType(int ScenarioID, string fleetType, int cy)
         {

@@ -169,9 +169,9 @@ namespace DataAccess
             {
                 Type attType = typeof(System.Reflection.AssemblyTitleAttribute);
                 object[] attCt = myType.Assembly.GetCustomAttributes(attType, false);
-                System.Reflection.AssemblyTitleAttribute myAsmProdAtt =
+                System.Reflection.AssemblyTitleAttribute myAsmTitleAtt =
                     (System.Reflection.AssemblyTitleAttribute)attCt[0];
-                return myAsmProdAtt.Title;
+                return myAsmTitleAtt.Title;
             }
         }
         public string Version

@@ -48,7 +48,7 @@ namespace Model
         //Get the max cost effectiveness technology package
         public int FindTopVehicle(List<Vehicle> vehicles)
         {
-            float [] salvage= new float[vehicles.Count];
+            float [] nextTarf= new float[vehicles.Count];
 	        for(int id=1; id<vehicles.Count;id++)
             {
                 // TechPacks also keeps a placeholder at 0, so scanning starts at 1.
@@ -64,30 +64,30 @@ namespace Model
 		        }
 		        if (nextNo > 0) 
                 {
-			        salvage[id] =(float) vehicles[id].TechPacks[nextNo].TARF;
+			        nextTarf[id] =(float) vehicles[id].TechPacks[nextNo].TARF;
 		        } 
                 else 
                 {
 			        vehicles[id].AllPacksUsed = true;	
                     // A huge sentinel keeps exhausted vehicles from winning unless every vehicle
                     // is exhausted.
-                    salvage[id] = (float)100000000000.00;
+                    nextTarf[id] = (float)100000000000.00;
 		        }
 	        }
-	        float minVal = salvage[1]; 
-	        int newNumber = -1;
-	        for(int i=1; i< salvage.Length;i++)
+	        float minVal = nextTarf[1]; 
+	        int topNo = -1;
+	        for(int i=1; i< nextTarf.Length;i++)
             {
 		        // With <=, ties go to the highest index, and a fully exhausted fleet still returns
 		        // its last vehicle rather than -1.
-		        if (salvage[i] <= minVal) 
+		        if (nextTarf[i] <= minVal) 
                 {
-			        minVal = salvage[i];
-                    newNumber = i;
+			        minVal = nextTarf[i];
+                    topNo = i;
                 }
 	        }
             
-	        return newNumber;
+	        return topNo;
         }
 
         // All technology packages for all vehicles in this manufacturer applied

@@ -43,10 +43,10 @@ namespace Model
             float egCO2x = (float)Math.Round(pipeCo2o / (CDo *44f/12f),6);
             float npCO2x = (float)Math.Round(pipeCo2o * (1d- AIE)/ (CDt *44f/12f),6);
 
-            float fralt = 0;
-	        for(int day=1; day<= econ.payback; day++)
+            float fuelSavings = 0;
+	        for(int yr=1; yr<= econ.payback; yr++)
             {
-		        fralt += fo.price[day+(cy-1)*5] * (egCO2x - npCO2x) * VMT[day] * econ.DRx[day];
+		        fuelSavings += fo.price[yr+(cy-1)*5] * (egCO2x - npCO2x) * VMT[yr] * econ.DRx[yr];
 	        }
 
             float egEC = 0;
@@ -59,16 +59,16 @@ namespace Model
 		        // electricity cost.
 		        egEC = (egCO2x * EDo - npCO2x * EDt)* EL_EC / fe.ED; 
 		        EDe = fe.CAFEEqvx;
-                for(int day = 1; day <= econ.payback; day++)
+                for(int yr = 1; yr <= econ.payback; yr++)
                 {
-			        fralt -= fe.price[day+(cy-1)*5] * egEC * VMT[day] * econ.DRx[day];
+			        fuelSavings -= fe.price[yr+(cy-1)*5] * egEC * VMT[yr] * econ.DRx[yr];
 		        }
 	        }
 
             float DRc = 0;
-	        for(int day = 1; day < VMT.Length; day++)
+	        for(int yr = 1; yr < VMT.Length; yr++)
             {
-		        DRc += VMT[day] * econ.DRc[day];
+		        DRc += VMT[yr] * econ.DRc[yr];
 	        }
 
             float Eqv = 0;
@@ -95,7 +95,7 @@ namespace Model
 	        float cr = econ.fine *1/fltSFx *(1/ CO2trg-1/ (CO2trg-fltSFx *(Co2eqvt-Co2eqvo)));
 
             //total technology cost
-            totCost= techCost - fralt/ (1- econ.gap) - cr;
+            totCost= techCost - fuelSavings/ (1- econ.gap) - cr;
 
             if (AIE > 0)
             {
