@@ -626,8 +626,8 @@ namespace ClientUI
                     // and divided by this pack's own (1 - TEB*AIE) term. This gives the CO2 the
                     // vehicle would have without the pack, which is why the factors must already
                     // be computed before the TARFs.
-                    float tpCo2eq = (float)(v.tpCo2t[0] * v.tpBKF[j - 1] / (1 - v.TEB[j] * aie));
-                    float rfCo2eq = (float)(v.rfCo2t[0] * v.rfBKF[j - 1] / (1 - v.TEB[j] * reff));
+                    float tpCo2eq = v.tpCo2t[0] * v.tpBKF[j - 1] / (1 - v.TEB[j] * aie);
+                    float rfCo2eq = v.rfCo2t[0] * v.rfBKF[j - 1] / (1 - v.TEB[j] * reff);
                     // "NC" carries the previous pack's refrigerant forward, so the GWP factor
                     // compares consecutive packs.
                     v.refrigType[j] = tp.refrigType == "NC" ? v.refrigType[j - 1] : tp.refrigType;

@@ -109,16 +109,16 @@ namespace ClientUI
 
                 // The grids are bound before they are configured, because ConfigureGrids and
                 // ConfigureGrid index columns that only exist once a DataSource is set.
-                grdS.DataSource = (DataTable)DataHandler.dsVGHG.Scenario;
-                grdV.DataSource = (DataTable)DataHandler.dsVGHG.Vehicle;
+                grdS.DataSource = DataHandler.dsVGHG.Scenario;
+                grdV.DataSource = DataHandler.dsVGHG.Vehicle;
                 ConfigureGrids();
-                grdT.DataSource = (DataTable)DataHandler.dsVGHG.TechPack;
+                grdT.DataSource = DataHandler.dsVGHG.TechPack;
                 ConfigureGrid();
 
                 // The run button is enabled only when both vehicles and tech packs loaded, because
                 // a run needs both.
-                if (((DataTable)DataHandler.dsVGHG.Vehicle).Rows.Count > 0 &&
-                    ((DataTable)DataHandler.dsVGHG.TechPack).Rows.Count > 0)
+                if (DataHandler.dsVGHG.Vehicle.Rows.Count > 0 &&
+                    DataHandler.dsVGHG.TechPack.Rows.Count > 0)
                 {
                     picRun.Image = global::ClientUI.Properties.Resources.green_car;
                     picRun.Enabled = true;
@@ -261,7 +261,7 @@ namespace ClientUI
         private void grdS_RowHeaderMouseDoubleClick(object sender,
             DataGridViewCellMouseEventArgs e)
         {
-            if (((DataTable)DataHandler.dsVGHG.Scenario).Rows.Count < 1)
+            if (DataHandler.dsVGHG.Scenario.Rows.Count < 1)
             {
                 return;
             }

@@ -298,12 +298,12 @@ namespace Model
             float carVMT=0;
             for(int i=1; i<cars.Count;i++)
             {
-                carVMT+= (float)(cars[i].cycleSales[cy]* vu.totCarVMT);
+                carVMT+= cars[i].cycleSales[cy]* vu.totCarVMT;
             }
             float truckVMT=0;
             for(int i=1; i<trucks.Count;i++)
             {
-                truckVMT+= (float)(trucks[i].cycleSales[cy]* vu.totTruckVMT);
+                truckVMT+= trucks[i].cycleSales[cy]* vu.totTruckVMT;
             }
 
             switch(fleetType)

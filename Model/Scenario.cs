@@ -99,12 +99,12 @@ namespace Model
             // Index 0 of every vehicle list is a placeholder, so loops start at 1.
             for(int i = 1;i<cars.Count;i++)
             {
-                carVMT+= (float)(cars[i].cycleSales[cy]* vu.totCarVMT);
+                carVMT+= cars[i].cycleSales[cy]* vu.totCarVMT;
             }
             float truckVMT= 0;
             for(int i = 1;i<trucks.Count;i++)
             {
-                truckVMT+= (float)(trucks[i].cycleSales[cy]* vu.totTruckVMT);
+                truckVMT+= trucks[i].cycleSales[cy]* vu.totTruckVMT;
             }
 
             // Any fleet type other than "C" or "T" returns 0, and an empty fleet divides by zero.
@@ -131,12 +131,12 @@ namespace Model
             float carQ = 0;
             for (int i = 1; i < cars.Count; i++)
             {
-                carQ += (float)(cars[i].cycleSales[cy] * vu.totCarVMT);
+                carQ += cars[i].cycleSales[cy] * vu.totCarVMT;
             }
             float truckQ = 0;
             for (int i = 1; i < trucks.Count; i++)
             {
-                truckQ += (float)(trucks[i].cycleSales[cy] * vu.totTruckVMT);
+                truckQ += trucks[i].cycleSales[cy] * vu.totTruckVMT;
             }
             all2FWTarget = (carQ *carTarget + truckQ *trkTarget)/(carQ+truckQ);
             return all2FWTarget;
