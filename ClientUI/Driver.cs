@@ -729,7 +729,6 @@ namespace ClientUI
         private void logTARFs(List<Vehicle> vehicles)
         {
             string t = "";
-            int cnt = 0;
             // This always prints pack positions 1 to 6. Vehicles with fewer packs get a row
             // without pack data.
             for (int i = 1; i <= 6; i++)
@@ -737,7 +736,6 @@ namespace ClientUI
                 for (int j = 1; j < vehicles.Count; j++)
                 {
                     Model.Vehicle v = vehicles[j];
-                    cnt += 1;
 
                     if (i < v.TechPacks.Count)
                     {

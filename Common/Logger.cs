@@ -51,7 +51,6 @@ namespace Common
 
 			// Create a switch.
 			BooleanSwitch mySwitch = new BooleanSwitch("OnOff", "");
-			TraceSwitch myTraceSwitch = new TraceSwitch("Level", "");
 
 			// Every listener already registered, including the default one, is removed first, so
 			// the line goes only to this file.
@@ -83,7 +82,6 @@ namespace Common
 
 			// Create a switch.
 			BooleanSwitch mySwitch = new BooleanSwitch("OnOff", "");
-			TraceSwitch myTraceSwitch = new TraceSwitch("Level", "");
 
 
 			Trace.Listeners.Clear();

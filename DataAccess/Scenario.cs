@@ -101,57 +101,49 @@ namespace DataAccess
             {
                 if (row != null)
                 {
-                    float sales1 = 0;
-                    float sales2 = 0;
-                    float sales3 = 0;
-                    float sales4 = 0;
-                    float sales5 = 0;
+                    float sales = 0;
                     // Cycles 1–4 must hold a number, or float.Parse throws; cycles 5–8 treat a
                     // blank value as zero. Any other cycle adds nothing.
                     switch (cy)
                     {
                         case 1:
-                            sales1 = float.Parse(row.AnnualSalesCycle1);
+                            sales = float.Parse(row.AnnualSalesCycle1);
                             break;
                         case 2:
-                            sales1 = float.Parse(row.AnnualSalesCycle2);
+                            sales = float.Parse(row.AnnualSalesCycle2);
                             break;
                         case 3:
-                            sales1 = float.Parse(row.AnnualSalesCycle3);
+                            sales = float.Parse(row.AnnualSalesCycle3);
                             break;
                         case 4:
-                            sales1 = float.Parse(row.AnnualSalesCycle4);
+                            sales = float.Parse(row.AnnualSalesCycle4);
                             break;
                         case 5:
                             if (!string.IsNullOrEmpty(row.AnnualSalesCycle5))
                             {
-                                sales2 = float.Parse(row.AnnualSalesCycle5);
+                                sales = float.Parse(row.AnnualSalesCycle5);
                             }
-                            sales1 = sales2;
                             break;
                         case 6:
                             if (!string.IsNullOrEmpty(row.AnnualSalesCycle6))
                             {
-                                sales3 = float.Parse(row.AnnualSalesCycle6);
+                                sales = float.Parse(row.AnnualSalesCycle6);
                             }
-                            sales1 = sales3;
                             break;
                         case 7:
                             if (!string.IsNullOrEmpty(row.AnnualSalesCycle7))
                             {
-                                sales4 = float.Parse(row.AnnualSalesCycle7);
+                                sales = float.Parse(row.AnnualSalesCycle7);
                             }
-                            sales1 = sales4;
                             break;
                         case 8:
                             if (!string.IsNullOrEmpty(row.AnnualSalesCycle8))
                             {
-                                sales5 = float.Parse(row.AnnualSalesCycle8);
+                                sales = float.Parse(row.AnnualSalesCycle8);
                             }
-                            sales1 = sales5;
                             break;
                     }
-                    tsales = tsales + sales1;
+                    tsales = tsales + sales;
                 }
             }
             return tsales;

@@ -113,8 +113,7 @@ namespace DataAccess
 				}
                 // Index 0 holds baseline sales and index n holds cycle n, e.g. cycleSales[3] is
                 // AnnualSalesCycle3. The baselineSales field itself is not set here.
-                float[] w = { baselineSales, cycle1Sales, cycle2Sales, cycle3Sales, cycle4Sales, cycle5Sales, cycle6Sales, cycle7Sales, cycle8Sales };
-                _cycleSales = w;
+                _cycleSales = new float[] { baselineSales, cycle1Sales, cycle2Sales, cycle3Sales, cycle4Sales, cycle5Sales, cycle6Sales, cycle7Sales, cycle8Sales };
 
                 // FE, TailpipeCo2 and Footprint are parsed without an empty check, so a blank cell
                 // throws FormatException.
@@ -334,18 +333,14 @@ namespace DataAccess
 								
                 // Index 0 is a zero placeholder so TEB[n] matches tech package n; the array always
                 // has 21 entries.
-                float[] v = {0, TEBTP1, TEBTP2, TEBTP3, TEBTP4, TEBTP5, TEBTP6, TEBTP7, TEBTP8, TEBTP9, 
+                _TEB = new float[] {0, TEBTP1, TEBTP2, TEBTP3, TEBTP4, TEBTP5, TEBTP6, TEBTP7, TEBTP8, TEBTP9, 
                               TEBTP10, TEBTP11, TEBTP12, TEBTP13, TEBTP14, TEBTP15, TEBTP16, TEBTP17, TEBTP18, 
                               TEBTP19, TEBTP20};
 
-                _TEB = v;
-
                 // Same layout as TEB: CEB[n] is package n and CEB[0] is unused.
-                float[] x = {0, CEBTP1, CEBTP2, CEBTP3, CEBTP4, CEBTP5, CEBTP6, CEBTP7, CEBTP8, CEBTP9, 
+                _CEB = new float[] {0, CEBTP1, CEBTP2, CEBTP3, CEBTP4, CEBTP5, CEBTP6, CEBTP7, CEBTP8, CEBTP9, 
                               CEBTP10, CEBTP11, CEBTP12, CEBTP13, CEBTP14, CEBTP15, CEBTP16, CEBTP17, CEBTP18, 
                               CEBTP19, CEBTP20};
-
-                _CEB = x;				
 			}			
 		}
 

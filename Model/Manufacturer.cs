@@ -276,7 +276,6 @@ namespace Model
                 salesSum = salesSum + vehicles[i].cycleSales[cy];
             }
 
-            TechPack tp = new TechPack();
             int tpNo = lv.GetPrevTechPack(np,lv.TechPacks);
             //Deduct the impact of the previous package from the weighted average Co2 for the mfr's fleet.
             Co2avg_adj = ((Co2avg[2] - Co2avg[1]) * salesSum + lv.Co2t[tpNo] * lv.cycleSales[cy]) / lv.cycleSales[cy];
