@@ -29,7 +29,7 @@ namespace Model
         }
 
         //retrieve vehicle from mfr_cert_record
-        public new void GetById(int id, int cy, int lv)
+        public void GetById(int id, int cy, int lv)
         {
             base.GetById(id);
 
