@@ -70,7 +70,7 @@ namespace DataAccess
         public string type
         {
             get { return _type; }
-            set { _type = value;; }
+            set { _type = value; }
         }
 
         public float GWP
